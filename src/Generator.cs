@@ -124,7 +124,8 @@ namespace App1
         {
             while (true)
             {
-                mW.Host.Balance += profit;
+                // Credited on the UI thread, where clicks and upgrades also change the balance.
+                mW.Dispatcher.Invoke(() => mW.Host.Balance += profit);
                 Thread.Sleep(delay);
 
                 if (generate.CancellationPending)
