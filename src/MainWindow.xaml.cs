@@ -18,7 +18,7 @@ namespace App1
             new ProfileUpgrades()
         };
 
-        private static Player plyer;
+        private static Player player;
 
         private Generator[] modules = new Generator[3];
         
@@ -29,7 +29,7 @@ namespace App1
 
         public Player Host
         {
-            get { return plyer; }
+            get { return player; }
         }
 
         public MainWindow()
@@ -40,7 +40,7 @@ namespace App1
             Application.Current.MainWindow = this;
 
             // Player is bound to MainPage's Currency label, which shows the balance.
-            plyer = Player.getInstance( ((MainPage)(pages[0])).Currency );
+            player = Player.getInstance( ((MainPage)(pages[0])).Currency );
 
             // Delays are in milliseconds. The first generator keeps the default profit 1 and cost
             // 2. The others start at profit 5 with cost 10, and profit 25 with cost 50.
