@@ -65,10 +65,10 @@ namespace App1
             switch (code)
             {
                 case 0:
-                    MainFrame.NavigationService.Navigate((MainPage)(pages[0]));
+                    MainFrame.NavigationService.Navigate(pages[0]);
                     break;
                 case 1:
-                    MainFrame.NavigationService.Navigate((ProfileUpgrades)(pages[1]));
+                    MainFrame.NavigationService.Navigate(pages[1]);
                     break;
                 default:
                     break;
